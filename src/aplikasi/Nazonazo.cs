@@ -561,7 +561,7 @@ namespace Nazonazo
             // 
             this.TempoSlider.LargeChange = 20;
             this.TempoSlider.Location = new System.Drawing.Point(348, 441);
-            this.TempoSlider.Maximum = 1;
+            this.TempoSlider.Maximum = -1;
             this.TempoSlider.Minimum = -200;
             this.TempoSlider.Name = "TempoSlider";
             this.TempoSlider.Size = new System.Drawing.Size(94, 42);
@@ -2334,6 +2334,85 @@ namespace Nazonazo
       // Dispose
       tmpbtn.Dispose();
     }
+    //*=================================================================
+    // Method ViewAnimation
+    // Menggeser ubin di samping ubin kosong (ubin kosong bergerak ke arah
+    // MoveType) sejauh AnimMoveStep piksel menuju kotak ubin kosong
+    public void ViewAnimation(ref Int32 MoveType, ref Int32 TileLocX, ref Int32 TileLocY, ref Boolean init, ref Boolean fin)
+    {
+      if(MoveType == 0)
+      {
+        fin = true;
+        return;
+      }
+      
+      // Lokasi ubin yang digeser
+      Int32 i = BlankButtI;
+      Int32 j = BlankButtJ;
+      switch(MoveType)
+      {
+        case 1: i--;
+                break;
+        case 2: j++;
+                break;
+        case 3: i++;
+                break;
+        case 4: j--;
+                break;
+      }
+      if(init)
+      {
+        TileLocX = ArrButt[i, j].Location.X;
+        TileLocY = ArrButt[i, j].Location.Y;
+        init = false;
+      }
+      
+      // Pergeseran ubin
+      Point tujuan = ArrButt[BlankButtI, BlankButtJ].Location;
+      Int32 x = ArrButt[i, j].Location.X;
+      Int32 y = ArrButt[i, j].Location.Y;
+      x = x + System.Math.Sign(tujuan.X - x) * System.Math.Min(AnimMoveStep, System.Math.Abs(tujuan.X - x));
+      y = y + System.Math.Sign(tujuan.Y - y) * System.Math.Min(AnimMoveStep, System.Math.Abs(tujuan.Y - y));
+      ArrButt[i, j].Location = new Point(x, y);
+      
+      // Ubin telah sampai: tukar tampilan dan kembalikan tombol ke kotaknya
+      if(x == tujuan.X && y == tujuan.Y)
+      {
+        SwapObjProperties(ref ArrButt[i, j], ref ArrButt[BlankButtI, BlankButtJ]);
+        ArrButt[i, j].Location = new Point(TileLocX, TileLocY);
+        BlankButtI = i;
+        BlankButtJ = j;
+        fin = true;
+      }
+    }
+    //*=================================================================
+    // Method ViewFullAnimation_Game
+    public void ViewFullAnimation_Game(ref Int32 MoveType)
+    {
+      if(MoveType != 0)
+      {
+        while(fin == false)
+        {
+          ViewAnimation(ref MoveType, ref TileLocX, ref TileLocY, ref init, ref fin);
+          PanelMatrixKiri.Refresh();
+          System.Threading.Thread.Sleep(BrickTimer.Interval);
+        }
+        fin = false;
+        init = true;
+        MoveType = 0;
+        
+        Int32Converter aI32Conv = new Int32Converter();
+        labelTotLangkah.Text = ((Int32)aI32Conv.ConvertFromString(labelTotLangkah.Text) + 1).ToString();
+        
+        // Permainan selesai jika bidang permainan sama dengan puzzle akhir
+        TransferToMatrix(ref Ms, 0);
+        if(Ms == MsFin)
+        {
+          IsInGame = false;
+          MessageBox.Show("Selamat, puzzle telah berhasil diselesaikan.\r\nJumlah total langkah: " + labelTotLangkah.Text + " langkah", "Permainan", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+        }
+      }
+    }
     #endregion
     //===================================================================
     
@@ -2912,6 +2991,34 @@ namespace Nazonazo
         // Meminta request form
         ShowFormRequest(0);
       }
+    }
+    
+    public void Game_Processing(Int32 dimensi)
+    {
+      // Puzzle akhir: ubin terurut seperti "Isi Terurut"
+      InitializeNormalControls();
+      comboBoxDimensi.SelectedIndex = dimensi - 2;
+      ViewMatrixBlank(dimensi, 1);
+      ViewUbin(dimensi, 1);
+      FillPuzzleSorted(1);
+      TransferToMatrix(ref MsFin, 1);
+      
+      // Puzzle awal: puzzle akhir yang diacak dengan langkah ubin kosong yang sah
+      System.Random Rand = new System.Random();
+      Matrix acak = new Matrix(MsFin);
+      for(Int32 k = 0; k < dimensi * dimensi * 10 || acak == MsFin; k++)
+      {
+        Int32 arah = Rand.Next(1, 5);
+        if(!(arah == 1 && acak.IsBlankTop()) && !(arah == 2 && acak.IsBlankRight())
+        && !(arah == 3 && acak.IsBlankBottom()) && !(arah == 4 && acak.IsBlankLeft()))
+        {
+          acak = acak.Move(arah);
+        }
+      }
+      ViewMatrix(acak);
+      TransferToMatrix(ref MsCur, 0);
+      
+      InitializeGameControls();
     }
     
     private void mulaiPermainanToolStripMenuItem_Click(object sender, System.EventArgs e)
@@ -3511,7 +3618,7 @@ namespace Nazonazo
           BrickTimer.Start();
         }
       }
-      else 
+      else if(BrickTimer.Enabled == false)
       {
         DFS_Timer.Stop();
         AllowMove = false;
