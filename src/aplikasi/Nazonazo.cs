@@ -561,7 +561,7 @@ namespace Nazonazo
             // 
             this.TempoSlider.LargeChange = 20;
             this.TempoSlider.Location = new System.Drawing.Point(348, 441);
-            this.TempoSlider.Maximum = -1;
+            this.TempoSlider.Maximum = 1;
             this.TempoSlider.Minimum = -200;
             this.TempoSlider.Name = "TempoSlider";
             this.TempoSlider.Size = new System.Drawing.Size(94, 42);
@@ -2813,9 +2813,9 @@ namespace Nazonazo
 
     private void TempoSlider_Scroll(object sender, System.EventArgs e)
     {
-      BrickTimer.Interval = System.Math.Abs(TempoSlider.Value);
-      BFS_Timer.Interval  = System.Math.Abs(TempoSlider.Value);
-      DFS_Timer.Interval  = System.Math.Abs(TempoSlider.Value);
+      BrickTimer.Interval = System.Math.Max(1, System.Math.Abs(TempoSlider.Value));
+      BFS_Timer.Interval  = System.Math.Max(1, System.Math.Abs(TempoSlider.Value));
+      DFS_Timer.Interval  = System.Math.Max(1, System.Math.Abs(TempoSlider.Value));
     }
 
     private void buttClearAwal_Click(object sender, System.EventArgs e)
@@ -2996,7 +2996,6 @@ namespace Nazonazo
     public void Game_Processing(Int32 dimensi)
     {
       // Puzzle akhir: ubin terurut seperti "Isi Terurut"
-      InitializeNormalControls();
       comboBoxDimensi.SelectedIndex = dimensi - 2;
       ViewMatrixBlank(dimensi, 1);
       ViewUbin(dimensi, 1);

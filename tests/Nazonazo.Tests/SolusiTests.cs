@@ -155,15 +155,17 @@ namespace Nazonazo.Tests
             Layar.Jalankan(L =>
             {
                 TrackBar tempo = L.Ambil<TrackBar>("TempoSlider");
+                Assert.Equal(10, L.Form.BrickTimer.Interval);
                 MethodInfo geser = typeof(TrackBar).GetMethod("OnScroll", BindingFlags.NonPublic | BindingFlags.Instance);
                 for (int v = tempo.Minimum; v <= tempo.Maximum; v++)
                 {
                     tempo.Value = v;
                     geser.Invoke(tempo, new object[] { EventArgs.Empty });
-                    Assert.Equal(Math.Abs(v), L.Form.BrickTimer.Interval);
-                    Assert.Equal(Math.Abs(v), L.Form.DFS_Timer.Interval);
+                    Assert.Equal(Math.Max(1, Math.Abs(v)), L.Form.BrickTimer.Interval);
+                    Assert.Equal(Math.Max(1, Math.Abs(v)), L.Form.DFS_Timer.Interval);
                 }
                 Assert.Equal(-200, tempo.Minimum);
+                Assert.Equal(1, tempo.Maximum);
             });
         }
 
