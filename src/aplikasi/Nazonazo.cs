@@ -2475,43 +2475,48 @@ namespace Nazonazo
       // Save in the *.nzo
       System.IO.StreamWriter W = new System.IO.StreamWriter(FName);
       
-      // dimensi
-      W.WriteLine(MsCur.GetDimension().ToString());
+      try
+      {
+        // dimensi
+        W.WriteLine(MsCur.GetDimension().ToString());
       
-      // matrix pertama
-      W.WriteLine();
-      Int32 i = 0;
-      Int32 j = 0;
-      for(i = 0; i < MsCur.GetDimension(); i++)
-        for(j = 0; j < MsCur.GetDimension(); j++)
-        {
-          if(j == MsCur.GetDimension() - 1)
+        // matrix pertama
+        W.WriteLine();
+        Int32 i = 0;
+        Int32 j = 0;
+        for(i = 0; i < MsCur.GetDimension(); i++)
+          for(j = 0; j < MsCur.GetDimension(); j++)
           {
-            W.WriteLine(MsCur.GetArrElmt(i, j).ToString());
+            if(j == MsCur.GetDimension() - 1)
+            {
+              W.WriteLine(MsCur.GetArrElmt(i, j).ToString());
+            }
+            else
+            {
+              W.Write(MsCur.GetArrElmt(i, j).ToString() + ' ');
+            }
           }
-          else
-          {
-            W.Write(MsCur.GetArrElmt(i, j).ToString() + ' ');
-          }
-        }
       
-      // matrix kedua
-      W.WriteLine();
-      for(i = 0; i < MsFin.GetDimension(); i++)
-        for(j = 0; j < MsFin.GetDimension(); j++)
-        {
-          if(j == MsFin.GetDimension() - 1)
+        // matrix kedua
+        W.WriteLine();
+        for(i = 0; i < MsFin.GetDimension(); i++)
+          for(j = 0; j < MsFin.GetDimension(); j++)
           {
-            W.WriteLine(MsFin.GetArrElmt(i, j).ToString());
+            if(j == MsFin.GetDimension() - 1)
+            {
+              W.WriteLine(MsFin.GetArrElmt(i, j).ToString());
+            }
+            else
+            {
+              W.Write(MsFin.GetArrElmt(i, j).ToString() + ' ');
+            }
           }
-          else
-          {
-            W.Write(MsFin.GetArrElmt(i, j).ToString() + ' ');
-          }
-        }
-      
-      // close write process
-      W.Close();
+      }
+      finally
+      {
+        // close write process
+        W.Close();
+      }
       
       // Beritahu pengguna jika penyimpanan berhasil
       MessageBox.Show("Penyimpanan arsip dengan nama\n\n    " + SaDil.FileName + "\n\ntelah BERHASIL dilakukan.", "Perihal Penyimpanan Arsip", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
@@ -2521,67 +2526,72 @@ namespace Nazonazo
     {
       // Read *.nzo
       System.IO.StreamReader R = new System.IO.StreamReader(FName);
-      Int32Converter i32cnv = new Int32Converter();
-      
-      // Untuk membaca string
-      String readStr;
-      
-      // Inisialisasi Dim
-      readStr = R.ReadLine();
-      Int32 Dim = (Int32)i32cnv.ConvertFromString(readStr);
-      if(Dim < 2 || Dim > 10)
+      try
       {
-        throw new Exception();
+        Int32Converter i32cnv = new Int32Converter();
+      
+        // Untuk membaca string
+        String readStr;
+      
+        // Inisialisasi Dim
+        readStr = R.ReadLine();
+        Int32 Dim = (Int32)i32cnv.ConvertFromString(readStr);
+        if(Dim < 2 || Dim > 10)
+        {
+          throw new Exception();
+        }
+        MsCur = new Matrix(Dim);
+        MsFin = new Matrix(Dim);
+      
+        String[] bacaStr = new String[Dim];
+        Char[] CharRem = {' ', '\n', '\t', '\r'};
+      
+        // untuk iteration
+        Int32 i = 0, j = 0;
+      
+        // ganti garis
+        readStr = R.ReadLine();
+      
+        // matrix pertama
+        for(i = 0; i < Dim; i++)
+        {
+          // bacaBaris
+          readStr = R.ReadLine();
+        
+          // split dengan parameter
+          bacaStr = readStr.Split(CharRem);
+        
+          // Buat Matrix
+          for(j = 0; j < Dim; j++)
+          {
+            MsCur.SetArrElmt(i, j, (Int32)i32cnv.ConvertFromString(bacaStr[j]));
+          }
+        }// matriks 1 fin
+      
+        // ganti garis
+        readStr = R.ReadLine();
+      
+        // matrix kedua
+        for(i = 0; i < Dim; i++)
+        {
+          // bacaBaris
+          readStr = R.ReadLine();
+        
+          // split dengan parameter
+          bacaStr = readStr.Split(CharRem);
+        
+          // Buat Matrix
+          for(j = 0; j < Dim; j++)
+          {
+            MsFin.SetArrElmt(i, j, (Int32)i32cnv.ConvertFromString(bacaStr[j]));
+          }
+        }// matriks 2 fin
       }
-      MsCur = new Matrix(Dim);
-      MsFin = new Matrix(Dim);
-      
-      String[] bacaStr = new String[Dim];
-      Char[] CharRem = {' ', '\n', '\t', '\r'};
-      
-      // untuk iteration
-      Int32 i = 0, j = 0;
-      
-      // ganti garis
-      readStr = R.ReadLine();
-      
-      // matrix pertama
-      for(i = 0; i < Dim; i++)
+      finally
       {
-        // bacaBaris
-        readStr = R.ReadLine();
-        
-        // split dengan parameter
-        bacaStr = readStr.Split(CharRem);
-        
-        // Buat Matrix
-        for(j = 0; j < Dim; j++)
-        {
-          MsCur.SetArrElmt(i, j, (Int32)i32cnv.ConvertFromString(bacaStr[j]));
-        }
-      }// matriks 1 fin
-      
-      // ganti garis
-      readStr = R.ReadLine();
-      
-      // matrix kedua
-      for(i = 0; i < Dim; i++)
-      {
-        // bacaBaris
-        readStr = R.ReadLine();
-        
-        // split dengan parameter
-        bacaStr = readStr.Split(CharRem);
-        
-        // Buat Matrix
-        for(j = 0; j < Dim; j++)
-        {
-          MsFin.SetArrElmt(i, j, (Int32)i32cnv.ConvertFromString(bacaStr[j]));
-        }
-      }// matriks 2 fin
-      
-      // Close
-      R.Close();
+        // Close
+        R.Close();
+      }
     }
     
     public void PleaseWaitLoading(Boolean statte)
@@ -3279,8 +3289,11 @@ namespace Nazonazo
         }
         catch(Exception ex)
         {
+          bfsSearchTimer.Stop();
+          
           // Berikan informasi kesalahan
           LastException = ex.ToString();
+          System.Windows.Forms.MessageBox.Show("Terjadi kegagalan ketika proses BFS dilakukan.", "Breadth First Search", MessageBoxButtons.OK, MessageBoxIcon.Error);
           
           // Reset variabel
           statusBFS = false;

@@ -118,6 +118,25 @@ namespace Nazonazo.Tests
         }
 
         [Fact]
+        public void BFSBerhentiDanMemberitahuJikaLangkahPencarianGagal()
+        {
+            Layar.Jalankan(L =>
+            {
+                L.Buka(Awal, "8 7 6/5 4 3/2 1 0");
+                L.Jawab("Yes");
+                L.Klik("buttBFSstart");
+                BindingFlags privat = BindingFlags.NonPublic | BindingFlags.Instance;
+                // langkah BFS berikutnya melempar kesalahan
+                ((ProsesBFS)typeof(NazonazoMainForm).GetField("bfs", privat).GetValue(L.Form)).ListMatrix = null;
+                L.Jeda(300);
+                Assert.False(((Timer)typeof(NazonazoMainForm).GetField("bfsSearchTimer", privat).GetValue(L.Form)).Enabled);
+                Assert.Equal(new[] { "Terjadi kegagalan ketika proses BFS dilakukan." }, L.Pesan.Skip(2));
+                Assert.False(L.Ambil<Label>("PleaseWaitLabel").Visible);
+                Assert.True(L.Ambil<Button>("buttBFSstart").Enabled);
+            });
+        }
+
+        [Fact]
         public void BFSTanpaSolusiPadaPuzzle2x2()
         {
             Layar.Jalankan(L =>
