@@ -1,5 +1,3 @@
-using Nazonazo;
-
 namespace Nazonazo
 {
     public class ProsesBFS
@@ -32,7 +30,7 @@ namespace Nazonazo
         public void BergerakBFS(ref bool berakhir, ref int arahnya, ref bool solusi_ketemu, ref bool status_ke_anak)
         {
             bool masih_ada_cabang = false;
-            int tempoke = 0;
+            int arah_balik = 0;
 
             if (MAwal == MAkhir)
             {
@@ -45,14 +43,14 @@ namespace Nazonazo
             {
                 if (status_ke_anak)
                 {
-                    tempoke = BackTrack(arahnya);
-                    MAwal = MAwal.MoveBack(tempoke);
+                    arah_balik = BackTrack(arahnya);
+                    MAwal = MAwal.MoveBack(arah_balik);
 
                     status_ke_anak = false;
 
                     berakhir = false;
                     solusi_ketemu = false;
-                    arahnya = tempoke;
+                    arahnya = arah_balik;
                 }
                 else
                 {

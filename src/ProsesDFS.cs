@@ -1,5 +1,3 @@
-using Nazonazo;
-
 namespace Nazonazo
 {
     public class ProsesDFS : ProsesBFS
