@@ -923,7 +923,7 @@ namespace Nazonazo
             ArrButt[i, j].Location = new System.Drawing.Point(hcenter + (j*kbox), vcenter + (i*kbox));
             ArrButt[i, j].Name = "ArrButt-" + aI32Conv.ConvertToString(i) + "_" + aI32Conv.ConvertToString(j);
             ArrButt[i, j].Size = new System.Drawing.Size(kbox, kbox);
-            ArrButt[i, j].Font = new Font("Microsoft Sans Serif", (float)font, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
+            ArrButt[i, j].Font = new Font("Microsoft Sans Serif", font, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
             ArrButt[i, j].FlatStyle = FlatStyle.Flat;
               // blank tile = 0
             if(M.GetArrElmt(i, j) == 0)
@@ -1028,7 +1028,7 @@ namespace Nazonazo
             ArrButt[i, j].Name = "ArrButt-" + aI32Conv.ConvertToString(i) + 
                                           "_" + aI32Conv.ConvertToString(j);
             ArrButt[i, j].Size = new Size(kbox, kbox);
-            ArrButt[i, j].Font = new Font("Microsoft Sans Serif", (float)font, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
+            ArrButt[i, j].Font = new Font("Microsoft Sans Serif", font, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
             ArrButt[i, j].FlatStyle = FlatStyle.Flat;
             ArrButt[i, j].FlatAppearance.BorderColor = Color.Black;
             ArrButt[i, j].Visible = true;
@@ -1096,7 +1096,7 @@ namespace Nazonazo
             ArrButt2[i, j].Name = "ArrButt2-" + aI32Conv.ConvertToString(i) + 
                                           "_" + aI32Conv.ConvertToString(j);
             ArrButt2[i, j].Size = new Size(kbox, kbox);
-            ArrButt2[i, j].Font = new Font("Microsoft Sans Serif", (float)font, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
+            ArrButt2[i, j].Font = new Font("Microsoft Sans Serif", font, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
             ArrButt2[i, j].FlatStyle = FlatStyle.Flat;
             ArrButt2[i, j].FlatAppearance.BorderColor = Color.Black;
             ArrButt2[i, j].Visible = true;
@@ -1161,7 +1161,7 @@ namespace Nazonazo
         Int32 vcenter = 0;// vertikal posisi yg ditentukan
         Int32 hcenter = 0;// horisontal posisi yg ditentukan
         Int32 tiles   = Dim*Dim;
-        Int32 HScrlMax= (((tiles - 1)))*kbox;
+        Int32 HScrlMax= (tiles - 1)*kbox;
                                                     
         Int32Converter aI32Conv = new Int32Converter();
         
@@ -1179,7 +1179,7 @@ namespace Nazonazo
           Ubin1[i].Location = new Point(hcenter + ((i - 1)*kbox), vcenter);
           Ubin1[i].Name = "Ubin1-" + aI32Conv.ConvertToString(i);
           Ubin1[i].Size = new Size(kbox, kbox);
-          Ubin1[i].Font = new Font("Microsoft Sans Serif", (float)14, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
+          Ubin1[i].Font = new Font("Microsoft Sans Serif", 14F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
           Ubin1[i].FlatStyle = FlatStyle.Flat;
           if(i == 1)
           {
@@ -1227,7 +1227,7 @@ namespace Nazonazo
         Int32 vcenter = 0;// vertikal posisi yg ditentukan
         Int32 hcenter = 0;// horisontal posisi yg ditentukan
         Int32 tiles   = Dim*Dim;
-        Int32 HScrlMax= (((tiles - 1)))*kbox;
+        Int32 HScrlMax= (tiles - 1)*kbox;
                                                     
         Int32Converter aI32Conv = new Int32Converter();
         
@@ -1245,7 +1245,7 @@ namespace Nazonazo
           Ubin2[i].Location = new Point(hcenter + ((i - 1)*kbox), vcenter);
           Ubin2[i].Name = "Ubin2-" + aI32Conv.ConvertToString(i);
           Ubin2[i].Size = new Size(kbox, kbox);
-          Ubin2[i].Font = new Font("Microsoft Sans Serif", (float)14, FontStyle.Regular,  GraphicsUnit.Point, ((byte)(0)));
+          Ubin2[i].Font = new Font("Microsoft Sans Serif", 14F, FontStyle.Regular,  GraphicsUnit.Point, ((byte)(0)));
           Ubin2[i].FlatStyle = FlatStyle.Flat;
           if(i == 1)
           {
@@ -1608,16 +1608,9 @@ namespace Nazonazo
       // Hanya saat berada dalam permainan saja
       if(IsInGame)
       {
-        // cursor
-        Int32 BlankButtI = 0;
-        Int32 BlankButtJ = 0;
         Boolean penelusuranAksesbilitas = false;
         
         // =============== SEARCHING
-        // Lokasi tombol kosong
-        BlankButtI = (Int32)this.BlankButtI;
-        BlankButtJ = (Int32)this.BlankButtJ;
-
         // Pencarian lokasi ubin dapat digerakkan
         if(!penelusuranAksesbilitas)
         {// Menelusuri sebelah kanan
@@ -2543,7 +2536,7 @@ namespace Nazonazo
         MsCur = new Matrix(Dim);
         MsFin = new Matrix(Dim);
       
-        String[] bacaStr = new String[Dim];
+        String[] bacaStr;
         Char[] CharRem = {' ', '\n', '\t', '\r'};
       
         // untuk iteration
@@ -3601,7 +3594,7 @@ namespace Nazonazo
           dfs.BergerakDFS(ref status_backtrack, ref berakhir, ref arahnya, ref solusi_ketemu);
           
           // Pemindahan arah
-          MoveType = (Int32)arahnya;
+          MoveType = arahnya;
           
           // Flag back track
           if(status_backtrack == true)
