@@ -66,7 +66,7 @@ namespace Nazonazo
     private Button FillButtKiri;
     private Button FillButtKanan;
     private GroupBox BoxStepCount;
-    private Label labelLangkahXX;
+    private Label labelLangkah;
     public  Label labelTotLangkah;
     private Button buttNewPuzz;
     private ToolStripMenuItem prosesToolStripMenuItem;
@@ -241,7 +241,7 @@ namespace Nazonazo
             this.FillButtKiri = new System.Windows.Forms.Button();
             this.FillButtKanan = new System.Windows.Forms.Button();
             this.BoxStepCount = new System.Windows.Forms.GroupBox();
-            this.labelLangkahXX = new System.Windows.Forms.Label();
+            this.labelLangkah = new System.Windows.Forms.Label();
             this.labelTotLangkah = new System.Windows.Forms.Label();
             this.buttStop = new System.Windows.Forms.Button();
             this.bfsSearchTimer = new System.Windows.Forms.Timer(this.components);
@@ -765,7 +765,7 @@ namespace Nazonazo
             // 
             // BoxStepCount
             // 
-            this.BoxStepCount.Controls.Add(this.labelLangkahXX);
+            this.BoxStepCount.Controls.Add(this.labelLangkah);
             this.BoxStepCount.Controls.Add(this.labelTotLangkah);
             this.BoxStepCount.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.BoxStepCount.ForeColor = System.Drawing.Color.MediumBlue;
@@ -776,16 +776,16 @@ namespace Nazonazo
             this.BoxStepCount.TabStop = false;
             this.BoxStepCount.Text = "Tot. Langkah";
             // 
-            // labelLangkahXX
+            // labelLangkah
             // 
-            this.labelLangkahXX.AutoSize = true;
-            this.labelLangkahXX.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.labelLangkahXX.ForeColor = System.Drawing.Color.MediumBlue;
-            this.labelLangkahXX.Location = new System.Drawing.Point(66, 16);
-            this.labelLangkahXX.Name = "labelLangkahXX";
-            this.labelLangkahXX.Size = new System.Drawing.Size(52, 13);
-            this.labelLangkahXX.TabIndex = 1;
-            this.labelLangkahXX.Text = "langkah";
+            this.labelLangkah.AutoSize = true;
+            this.labelLangkah.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.labelLangkah.ForeColor = System.Drawing.Color.MediumBlue;
+            this.labelLangkah.Location = new System.Drawing.Point(66, 16);
+            this.labelLangkah.Name = "labelLangkah";
+            this.labelLangkah.Size = new System.Drawing.Size(52, 13);
+            this.labelLangkah.TabIndex = 1;
+            this.labelLangkah.Text = "langkah";
             // 
             // labelTotLangkah
             // 
@@ -1938,7 +1938,7 @@ namespace Nazonazo
     }
     //*=================================================================
     // SetAnimMoveStep
-    public void SetAnimeMoveStep(Int32 a)
+    public void SetAnimMoveStep(Int32 a)
     {
       if(a >= 1)
       {
@@ -2587,9 +2587,9 @@ namespace Nazonazo
       }
     }
     
-    public void PleaseWaitLoading(Boolean statte)
+    public void PleaseWaitLoading(Boolean status)
     {
-      if(statte)
+      if(status)
       {
         PleaseWaitLabel.Visible = true;
         PleaseWaitLabel2.Visible = true;
