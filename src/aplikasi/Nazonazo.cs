@@ -2529,7 +2529,7 @@ namespace Nazonazo
         // Inisialisasi Dim
         readStr = R.ReadLine();
         Int32 Dim = (Int32)i32cnv.ConvertFromString(readStr);
-        if(Dim < 2 || Dim > 10)
+        if(Dim < 2 || Dim > MaxMatrixDimension)
         {
           throw new Exception();
         }
